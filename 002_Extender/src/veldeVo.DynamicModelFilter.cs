@@ -30,7 +30,7 @@ namespace veldeVo
         /// </summary>
         public object PropertyFilteredValue { get; set; }
 
-        public delegate bool CMP(object ActualValue, object FilteredValue, bool HighPrecisionRequested);
+        public delegate bool CMP(dynamic ActualValue, dynamic FilteredValue, bool HighPrecisionRequested);
         public CMP Comparer { get; set; }
 
         public bool HighPrecisionFlag { get; set; }
