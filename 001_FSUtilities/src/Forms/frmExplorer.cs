@@ -428,7 +428,7 @@ namespace FSUtilities.Forms
         private void CopyFolderStructure_Element(FSFolderEntry toCopy, string szFixedPartToRemove, string szBaseTargetFolder, bool PreservePermissions)
         {
             string ndP = toCopy.FullPath.Remove(0, szFixedPartToRemove.Length);
-            if (ndP.StartsWith(@"\"))
+            if (ndP.StartsWith(@"\") || ndP.StartsWith("/"))
                 ndP = ndP.Remove(0, 1);
             Directory.CreateDirectory(Path.Combine(szBaseTargetFolder, ndP));
         }
