@@ -60,7 +60,7 @@ namespace BrightIdeasSoftware
 
         public IList SelectedObjects
         {
-            get { return SelectedIndices.Cast<int>().Where(i => i < Rows.Count).Select(i => Rows[i]).ToList(); }
+            get { return SelectedIndices.Cast<int>().Select(i => Rows[i]).ToList(); }
         }
 
         public object SelectedObject
