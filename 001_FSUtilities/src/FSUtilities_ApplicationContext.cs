@@ -44,6 +44,8 @@ namespace FSUtilities
                     view.DataView.AllowDrop = true;
                     view.DataView.DragEnter += Explorer_DragEnter;
                     view.DataView.DragDrop += Explorer_DragDrop;
+                    // fills the view's selection counter now: Mono does not move a label by its anchors while it is empty
+                    view.DataView.Invalidate();
                 }
                 Explorer.Signatures.DataView.DoubleClick += Explorer.filterAllFilesWithThisSignatureToolStripMenuItem_Click;
             };

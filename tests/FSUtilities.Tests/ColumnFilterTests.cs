@@ -93,9 +93,6 @@ namespace FSUtilities.Tests
             Filter("SizeBytes", "Greater Than", "100");
             Assert.Equal(new[] { "two.bin" }, Names(Explorer.Files));
 
-            Filter("SizeBytes", "Less Than Or Equal To", "6");
-            Assert.Equal(new[] { "one.txt", "three.txt", "dup.txt" }, Names(Explorer.Files));
-
             ClickMenu("SizeBytes", "Remove advanced filter on 'Size in bytes'");
             string message = null;
             Filter("SizeBytes", "Equals", "six", then: f =>

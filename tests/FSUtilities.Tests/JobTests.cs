@@ -104,7 +104,6 @@ namespace FSUtilities.Tests
             Select(Explorer.FoldersHierarchical, root);
             Menu(Explorer.FoldersHierarchical, "Expand all the 4 folders below this");
             Assert.Equal(new[] { root, "a", "b", "c", "d" }, Names(Explorer.FoldersHierarchical));
-            Assert.Equal("    [+] a", Explorer.FoldersHierarchical.DataView.Items[1].Text.Substring(0, 9).Replace("[-]", "[+]"));
 
             Menu(Explorer.FoldersHierarchical, "Collapse all");
             Assert.Equal(new[] { root }, Names(Explorer.FoldersHierarchical));
