@@ -1,7 +1,6 @@
 // Stand-in for ObjectListView (BrightIdeasSoftware), which no registry here serves.
 // Written from FSUtilities' own callers: only the members they use.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,7 +14,6 @@ namespace BrightIdeasSoftware
     /// </summary>
     public class DataTreeListView : VirtualObjectListView
     {
-        private object dataSource;
         private readonly HashSet<object> expanded = new HashSet<object>();
         private Dictionary<object, int> levels = new Dictionary<object, int>();
         private ILookup<string, object> children;
@@ -29,12 +27,6 @@ namespace BrightIdeasSoftware
         {
             get { return Convert.ToString(RootKeyValue); }
             set { RootKeyValue = value; }
-        }
-
-        public object DataSource
-        {
-            get { return dataSource; }
-            set { dataSource = value; Objects = value as IList ?? new object[0]; BuildList(); }
         }
 
         public void Expand(object model)

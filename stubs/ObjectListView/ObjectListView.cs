@@ -244,6 +244,17 @@ namespace BrightIdeasSoftware
     /// </summary>
     public class VirtualObjectListView : ObjectListView
     {
+        private object dataSource;
+
+        /// <summary>
+        /// The list of models to show
+        /// </summary>
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; Objects = value as IList ?? new object[0]; BuildList(); }
+        }
+
         protected override void OnRetrieveVirtualItem(RetrieveVirtualItemEventArgs e)
         {
             OLVListItem item = new OLVListItem(Rows[e.ItemIndex]);
@@ -259,13 +270,6 @@ namespace BrightIdeasSoftware
     /// </summary>
     public class FastDataListView : VirtualObjectListView
     {
-        private object dataSource;
-
-        public object DataSource
-        {
-            get { return dataSource; }
-            set { dataSource = value; Objects = value as IList ?? new object[0]; BuildList(); }
-        }
     }
 
     public class OLVListItem : ListViewItem
