@@ -190,6 +190,19 @@ namespace BrightIdeasSoftware
             OnControlCreated();
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            // Mono's virtual ListView loses its header when VirtualListSize changes while the list is hidden,
+            // and does not lay it out again on showing: have it do so
+            if (Visible)
+            {
+                ColumnHeaderStyle style = HeaderStyle;
+                HeaderStyle = ColumnHeaderStyle.None;
+                HeaderStyle = style;
+            }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);

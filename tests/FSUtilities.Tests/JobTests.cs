@@ -55,10 +55,27 @@ namespace FSUtilities.Tests
             Assert.DoesNotContain("Exceptions", Find<TabControl>(Explorer, "tcViews").TabPages.Cast<TabPage>().Select(t => t.Text));
         }
 
+        /// <summary>
+        /// Whether the screen shows anything but the list's background where its column header stands
+        /// </summary>
+        private static bool HeaderShown(ListView list)
+        {
+            Rectangle header = list.RectangleToScreen(new Rectangle(0, 0, 100, 18));
+            using (Bitmap screen = new Bitmap(header.Width, header.Height))
+            {
+                using (Graphics g = Graphics.FromImage(screen))
+                    g.CopyFromScreen(header.Location, Point.Empty, header.Size);
+                return Enumerable.Range(0, header.Width).Any(x => screen.GetPixel(x, header.Height / 2).ToArgb() != list.BackColor.ToArgb());
+            }
+        }
+
         [Fact]
         public void Scan_OfDroppedFolders_AppendsOnlyInAppendMode()
         {
             Start(P("a"));
+            // the Files view is shown once, then hidden while the drop changes its rows
+            Select(Explorer.Files);
+            Select(Explorer.FoldersHierarchical);
             Action<string> drop = path => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Explorer.Files.DataView, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
 
@@ -67,6 +84,8 @@ namespace FSUtilities.Tests
             WaitForLogLines(2);
             Assert.Equal(new[] { "two.bin", "one.txt", "three.txt" }, Names(Explorer.Files));
             Assert.StartsWith("Session 0002 - 1 files, 1 folders", Explorer.Log.Lines[1]);
+            Select(Explorer.Files);
+            Assert.True(HeaderShown(Explorer.Files.DataView), "the column header of the Files view is blank");
 
             Explorer.chkAppendMode.Checked = false;
             drop(P("dup.txt"));
