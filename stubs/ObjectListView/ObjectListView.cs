@@ -233,6 +233,14 @@ namespace BrightIdeasSoftware
                 e.NewWidth = col.MinimumWidth;
         }
 
+        // Mono sizes the columns here without a ColumnWidthChanging: keep each to its MinimumWidth
+        public new void AutoResizeColumns(ColumnHeaderAutoResizeStyle headerAutoResize)
+        {
+            base.AutoResizeColumns(headerAutoResize);
+            foreach (OLVColumn col in Columns)
+                col.Width = Math.Max(col.Width, col.MinimumWidth);
+        }
+
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {
             e.DrawDefault = true;

@@ -217,6 +217,7 @@ namespace FSUtilities.Tests
             FSSignatureEntry duplicates = Rows(Explorer.Signatures).Cast<FSSignatureEntry>().Single();
             Assert.Equal(new long[] { 3, 18 }, new[] { duplicates.Quantity, duplicates.SizeBytes });
             Assert.Contains("is probably a duplicate", duplicates.Message);
+            Assert.All(Explorer.Signatures.DataView.Columns.Cast<OLVColumn>(), c => Assert.InRange(c.Width, c.MinimumWidth, int.MaxValue));
 
             Select(Explorer.Files, "one.txt", "two.bin", "three.txt", "dup.txt");
             Menu(Explorer.Files, "Signature calculation", "Extension");
