@@ -206,13 +206,13 @@ namespace FSUtilities.Components
                         msw.RealLastWriteTimeMaximum = msw.LastWriteTimeMaximum;
                     }
                 }
+                msw.SumSize = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SumSizeBytes));
+                msw.SizeMinimum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SizeBytesMinimum));
+                msw.SizeMaximum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SizeBytesMaximum));
                 if (((ObjectListView)DataView).SelectedObjects.Count > 1)
                 {
                     FSUtilities_ApplicationContext.Explorer.Properties.SelectedObject = msw;
                 }
-                msw.SumSize = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SumSizeBytes));
-                msw.SizeMinimum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SizeBytesMinimum));
-                msw.SizeMaximum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SizeBytesMaximum));
             }
             UpdateCounters(tot, msw);
         }
