@@ -25,20 +25,6 @@ namespace FSUtilities.Tests
         private readonly System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
         private EventHandler dialogHandler;
 
-        static ProgramTest()
-        {
-            // FSScanner's workers stop after 50 idle milliseconds: the first scan of a process, which still
-            // compiles its code, can lose entries on a busy machine. Compile it once here.
-            string warmUp = Path.Combine(Path.GetTempPath(), "fsu-warm-up", "a");
-            Directory.CreateDirectory(warmUp);
-            File.WriteAllText(Path.Combine(warmUp, "b"), "");
-            ManualResetEvent finished = new ManualResetEvent(false);
-            FSUtilities.Objects.FSScanner scanner = new FSUtilities.Objects.FSScanner();
-            scanner.ScanFinished += (s, e) => finished.Set();
-            scanner.StartScan(new[] { Path.GetDirectoryName(warmUp) });
-            finished.WaitOne(30000);
-        }
-
         protected ProgramTest()
         {
             Directory.CreateDirectory(Path.Combine(Root, "a", "b", "c"));

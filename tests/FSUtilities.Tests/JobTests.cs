@@ -53,6 +53,18 @@ namespace FSUtilities.Tests
             Assert.StartsWith("Session 0001 - 4 files, 5 folders, 0 exceptions", Explorer.Log.Lines[0]);
             Assert.Equal("Folders", Find<TabControl>(Explorer, "tcViews").SelectedTab.Text);
             Assert.DoesNotContain("Exceptions", Find<TabControl>(Explorer, "tcViews").TabPages.Cast<TabPage>().Select(t => t.Text));
+
+            // the worker that lists a folder is held up over 50 ms, as a slow folder does, while the others have nothing to do
+            Directory.CreateDirectory(P("big"));
+            for (int i = 0; i < 2000; i++)
+                File.WriteAllText(P("big", i + ".txt"), "");
+            FSScanner scanner = FSUtilities_ApplicationContext.Scanner;
+            scanner.StartScan(new[] { P("big") }, true);
+            System.Threading.SpinWait.SpinUntil(() => scanner.Files.Count > 4);
+            lock (scanner.Workers)
+                System.Threading.Thread.Sleep(200);
+            WaitForLogLines(2);
+            Assert.Equal(4 + 2000, scanner.Files.Count);
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Concurrent;
 namespace FSUtilities.Objects
 {
     /// <summary>
-    /// The Clear() that net48 lacks on the scanner's concurrent collections
+    /// The Clear() that net48 lacks on the scanner's concurrent collections; a queue's tells how many elements it removed
     /// </summary>
     public static class ConcurrentExtensions
     {
@@ -13,10 +13,12 @@ namespace FSUtilities.Objects
             while (bag.TryTake(out item)) { }
         }
 
-        public static void Clear<T>(this ConcurrentQueue<T> queue)
+        public static int Clear<T>(this ConcurrentQueue<T> queue)
         {
             T item;
-            while (queue.TryDequeue(out item)) { }
+            int count = 0;
+            while (queue.TryDequeue(out item)) count++;
+            return count;
         }
     }
 }

@@ -53,7 +53,7 @@ namespace FSUtilities.Objects
             }
             public void ThreadWorkerBody()
             {
-                while (InactivitySteps < 50)
+                while (InactivitySteps < 50 || ParentScanner.PendingElements > 0)
                 {
                     while (myWorkingQueue.Count > 0)
                     {
@@ -134,6 +134,7 @@ namespace FSUtilities.Objects
                                     break;
                                     #endregion
                             }
+                            Interlocked.Decrement(ref ParentScanner.PendingElements);
                         }
                     }
                     // wait
@@ -162,14 +163,19 @@ namespace FSUtilities.Objects
             lock (Workers)
             {
                 if (!LastRunning.Aborted)
+                {
+                    Interlocked.Increment(ref PendingElements);
                     Workers[iThreadIndexToUseForThisElement++].myWorkingQueue.Enqueue(FileSystemsElement);
+                }
                 else
-                    Workers[iThreadIndexToUseForThisElement++].myWorkingQueue.Clear();
+                    Interlocked.Add(ref PendingElements, -Workers[iThreadIndexToUseForThisElement++].myWorkingQueue.Clear());
                 
                 iThreadIndexToUseForThisElement = iThreadIndexToUseForThisElement % WorkersCount;
             }
         }
         private int iThreadIndexToUseForThisElement = 0;
+        // elements dispatched and not yet handled: no worker stops while one is left
+        private int PendingElements = 0;
         public void AbortScan() { LastRunning.Aborted = true; }
         public void StartScan(string[] InitialFullPaths, bool AppendMode = false)
         {
