@@ -304,19 +304,30 @@ namespace FSUtilities.Tests
         public void RenameFiles_ReplacesTextAndRescans()
         {
             Start(Root);
-            Select(Explorer.Files, "one.txt");
-            OnDialogs(f =>
+            Action<string, string> rename = (find, substitution) =>
             {
-                ((Forms.frmRenameOptions)f).txtTOFIND.Text = "one";
-                ((Forms.frmRenameOptions)f).txtTOSUBSTITUTE.Text = "uno";
-                Press("OK")(f);
-            }, Press("Yes"), Press("OK"));
-            Menu(Explorer.Files, "Rename files...");
+                OnDialogs(f =>
+                {
+                    ((Forms.frmRenameOptions)f).txtTOFIND.Text = find;
+                    ((Forms.frmRenameOptions)f).txtTOSUBSTITUTE.Text = substitution;
+                    Press("OK")(f);
+                }, Press("Yes"), Press("OK"));
+                Menu(Explorer.Files, "Rename files...");
+            };
+            Select(Explorer.Files, "one.txt", "two.bin");
+            rename("one", "uno");
             WaitForLogLines(2);
 
-            Assert.True(File.Exists(P("a", "UNO.TXT")));
+            Assert.True(File.Exists(P("a", "UNO.txt")));
             Assert.False(File.Exists(P("a", "one.txt")));
-            Assert.Equal(new[] { "UNO.TXT", "two.bin", "three.txt", "dup.txt" }, Names(Explorer.Files).OrderBy(n => n != "UNO.TXT"));
+            // a name without the text keeps its own
+            Assert.Equal(new[] { "UNO.txt", "two.bin", "three.txt", "dup.txt" }, Names(Explorer.Files).OrderBy(n => n != "UNO.txt"));
+
+            // back to a path that the session had loaded before
+            Select(Explorer.Files, "UNO.txt");
+            rename("uno", "one");
+            WaitForLogLines(3);
+            Assert.Contains("ONE.txt", Names(Explorer.Files));
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -487,7 +488,7 @@ namespace FSUtilities.Forms
             {
                 try
                 {
-                    string ToBeNamed = Path.Combine(f.ParentFolderFullPath, f.fileInfo.Name.ToUpper().Trim().Replace(ro.txtTOFIND.Text, ro.txtTOSUBSTITUTE.Text));
+                    string ToBeNamed = Path.Combine(f.ParentFolderFullPath, Regex.Replace(f.fileInfo.Name.Trim(), Regex.Escape(ro.txtTOFIND.Text), m => m.Length > 0 ? ro.txtTOSUBSTITUTE.Text : m.Value, RegexOptions.IgnoreCase));
                     f.fileInfo.MoveTo(ToBeNamed);
                     ToRescan.Add(ToBeNamed);
                 }

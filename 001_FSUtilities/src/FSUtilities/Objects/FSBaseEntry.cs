@@ -89,7 +89,7 @@ namespace FSUtilities.Objects
             {
                 var tmpPath = Directory.GetParent(FileSystemInfo.FullName);
                 if (tmpPath != null)
-                    ParentFolderFullPath = tmpPath.FullName.ToUpper();
+                    ParentFolderFullPath = tmpPath.FullName;
             }
 
             Level = ParentFolder==null? 0: ParentFolder.Level + 1;

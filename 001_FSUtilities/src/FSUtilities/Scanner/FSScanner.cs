@@ -190,6 +190,8 @@ namespace FSUtilities.Objects
                     foreach (var f in Files)
                         if (File.Exists(f.FullPath))
                             NewFilesList.Add(f);
+                        else
+                            LoadedElements.TryRemove(f.FullPath.ToUpper(), out _);
                     Interlocked.Exchange(ref Files, NewFilesList);
                 }
 
