@@ -372,7 +372,7 @@ namespace FSUtilities.Components
                 Application.DoEvents();
                 foreach (FSFolderEntry y in ((FSFolderEntry)x).AllMySubFolders)
                 {
-                    if (((FSFolderEntry)x).FoldersQTY != 0)
+                    if (y.FoldersQTY != 0)
                     {
                         if (AbortExp) return;
                         dtlvData.Expand(y);

@@ -192,7 +192,7 @@ namespace FSUtilities.Forms
         private void searchHRESULTOnTheInternetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ExceptionWrapper e1 = Selection.Objects[0] as ExceptionWrapper;
-            string url = "http://google.com/search?q=" + e1.Name + " \"" + e1.HResult + "\" " + e1.HResultEx;
+            string url = e1.Name + " \"" + e1.HResult + "\" " + e1.HResultEx;
             if (e1.Message.Contains("'"))
             {
                 string[] fields = e1.Message.Split(new string[] { "'" }, StringSplitOptions.RemoveEmptyEntries);
@@ -204,7 +204,7 @@ namespace FSUtilities.Forms
             else
                 url += " \"" + e1.Message + "\"";
 
-            System.Diagnostics.Process.Start(url);
+            System.Diagnostics.Process.Start("http://google.com/search?q=" + Uri.EscapeDataString(url));
         }
 
         private void filterAllFilesInThisFolderToolStripMenuItem_Click(object sender, EventArgs e)
@@ -411,7 +411,7 @@ namespace FSUtilities.Forms
                 {
                     try
                     {
-                        System.Diagnostics.Process p = new System.Diagnostics.Process();
+                        using System.Diagnostics.Process p = new System.Diagnostics.Process();
                         p.StartInfo.FileName = XCOPY_PATH;
                         p.StartInfo.Arguments = "\"" + B.ContextIndependentFullPath + "\" \"" + FSBaseEntry.GetContextIndependentPath(targetPath) + "\" /T /E /O /X /I";
                         if (Environment.OSVersion.Version.Major >= 6)

@@ -68,8 +68,8 @@ namespace FSUtilities.Objects
 
                     StringBuilder sb = new StringBuilder(255);
                     int length = sb.Capacity;
-                    WNetGetConnection(Remote, sb, ref length);
-                    res = ThePath.ToUpper().Replace(Remote.ToUpper(), sb.ToString());
+                    if (WNetGetConnection(Remote, sb, ref length) == 0)
+                        res = ThePath.ToUpper().Replace(Remote.ToUpper(), sb.ToString());
                     break;
                 }
             }
@@ -143,7 +143,7 @@ namespace FSUtilities.Objects
         [OLVColumn(DisplayIndex = 47, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Total Length"), Description("The total quantity of characters necessary for adressing correctly the file: usual on Windows exceed 260 is BAD!"),
          Category("Path Information"), PropertyOrder(47)]
-        public int TotalLength { get { return NameLength + ParentFolderLength; } }
+        public int TotalLength { get { return Path.Combine(ParentFolderFullPath, Name).Length; } }
 
         #endregion
         #region part_2_disk_usage

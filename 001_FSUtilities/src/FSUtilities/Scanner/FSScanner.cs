@@ -114,7 +114,7 @@ namespace FSUtilities.Objects
                                     catch (Exception x)
                                     {
                                         ParentScanner.Exceptions.Add(new ExceptionWrapper(x, fo));
-                                        fo.Message += (" " + x.Message).Trim();
+                                        fo.Message = (fo.Message + " " + x.Message).Trim();
                                     }
                                     #endregion
                                     break;
