@@ -197,7 +197,7 @@ namespace veldeVo
         public static void tsiColumnFilter_Click(Object sender, EventArgs e)
         {
             OLVColumn col = (sender as ToolStripItem).Tag as OLVColumn;
-            FilterDialog fd = new FilterDialog(col);
+            using FilterDialog fd = new FilterDialog(col);
             fd.ShowDialog();
         }
 

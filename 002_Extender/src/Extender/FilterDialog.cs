@@ -178,7 +178,8 @@ namespace veldeVo
 		void AND_OR_CheckedChanged(object sender, EventArgs e)
 		{
 			cmbCriteria2.Enabled = txtValue2.Enabled = true;
-			cmbCriteria2.SelectedIndex = 1;
+			if (cmbCriteria2.SelectedIndex < 0)
+				cmbCriteria2.SelectedIndex = 1;
 		}
 		
 		void cmbCriteria2_SelectedIndexChanged(object sender, EventArgs e)
