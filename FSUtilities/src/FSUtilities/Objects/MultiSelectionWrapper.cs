@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using ExecutionPermission = System.Security.Permissions.FileIOPermissionAccess;
 using System.Security.Permissions;
 using System.ComponentModel;
 using System.Drawing;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using ExecutionPermission = System.Security.Permissions.FileIOPermissionAccess;
 using System.Security.Cryptography;
 using System.Collections;
 using System.Security.Permissions;
