@@ -58,7 +58,7 @@ namespace FSUtilities.Components
                     }
                     else ((dynamic)this.DataView).DataSource = null;
                     this.SortOnColumn("FullPath", SortOrder.Ascending);
-                    ((ObjectListView)DataView).ResetColumnFiltering();
+                    DataView.ResetColumnFiltering();
                 }
                 catch (Exception err)
                 {
@@ -135,17 +135,17 @@ namespace FSUtilities.Components
             string source = (sender as VirtualObjectListView).Parent.Parent.Name;
             Console.WriteLine("DataView_SelectionChanged on {0} from {1}{2}", this.Name, source,
                 this.Name == source ? "" : "  ---> STRANGE!");
-            Selection.Objects = ((ObjectListView)DataView).SelectedObjects;
+            Selection.Objects = DataView.SelectedObjects;
             Selection.Type = HandledType;
             Selection.Source = this;
             int tot = 0;
             if (DataSource != null) tot = DataSource.Count;
-            FSUtilities_ApplicationContext.Explorer.Properties.SelectedObject = (DataView as ObjectListView).SelectedObject;
+            FSUtilities_ApplicationContext.Explorer.Properties.SelectedObject = DataView.SelectedObject;
             MultiSelectionWrapper msw = new MultiSelectionWrapper();
-            if (((ObjectListView)DataView).SelectedObjects.Count > 0 && HandledType.IsSubclassOf(typeof(FSUtilities.Objects.FSBaseEntry)))
+            if (DataView.SelectedObjects.Count > 0 && HandledType.IsSubclassOf(typeof(FSUtilities.Objects.FSBaseEntry)))
             {
-                msw.SelectionCount = ((ObjectListView)DataView).SelectedObjects.Count;
-                foreach (var o in ((ObjectListView)DataView).SelectedObjects)
+                msw.SelectionCount = DataView.SelectedObjects.Count;
+                foreach (var o in DataView.SelectedObjects)
                 {
                     if (piSizeBytes != null)
                     {
@@ -206,10 +206,10 @@ namespace FSUtilities.Components
                         msw.RealLastWriteTimeMaximum = msw.LastWriteTimeMaximum;
                     }
                 }
-                msw.SumSize = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SumSizeBytes));
-                msw.SizeMinimum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SizeBytesMinimum));
-                msw.SizeMaximum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(msw.SizeBytesMaximum));
-                if (((ObjectListView)DataView).SelectedObjects.Count > 1)
+                msw.SumSize = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", msw.SumSizeBytes);
+                msw.SizeMinimum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", msw.SizeBytesMinimum);
+                msw.SizeMaximum = string.Format(FSBaseEntry.fsfpProvider, "{0:fs}", msw.SizeBytesMaximum);
+                if (DataView.SelectedObjects.Count > 1)
                 {
                     FSUtilities_ApplicationContext.Explorer.Properties.SelectedObject = msw;
                 }
@@ -219,17 +219,17 @@ namespace FSUtilities.Components
         private void UpdateCounters(int TotInMemory, MultiSelectionWrapper msw)
         {
             lblSelectionCounter.Text = string.Format("{0}/{1} (on {2} in memory)",
-                ((ObjectListView)DataView).SelectedObjects.Count,
-                ((ObjectListView)DataView).Items.Count,
+                DataView.SelectedObjects.Count,
+                DataView.Items.Count,
                 TotInMemory);
 
-            if (HandledType.IsSubclassOf(typeof(FSUtilities.Objects.FSBaseEntry)) && ((ObjectListView)DataView).SelectedObjects.Count > 0 && msw != null)
+            if (HandledType.IsSubclassOf(typeof(FSUtilities.Objects.FSBaseEntry)) && DataView.SelectedObjects.Count > 0 && msw != null)
             {
                 lblSelectionCounter.Text += string.Format(" - Total Size: {0}", msw.SumSize);
             }
             lblSelectionLABEL.Visible = true;
-            lblSelectionCounter.ForeColor = ((ObjectListView)DataView).IsFiltering ? Color.Red : Color.Black;
-            if (((ObjectListView)DataView).HeaderFormatStyle != null) ((ObjectListView)DataView).HeaderFormatStyle.SetForeColor(lblSelectionCounter.ForeColor);
+            lblSelectionCounter.ForeColor = DataView.IsFiltering ? Color.Red : Color.Black;
+            if (DataView.HeaderFormatStyle != null) DataView.HeaderFormatStyle.SetForeColor(lblSelectionCounter.ForeColor);
         }
         public UniversalView()
         {

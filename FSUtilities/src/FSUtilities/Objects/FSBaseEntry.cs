@@ -151,7 +151,7 @@ namespace FSUtilities.Objects
         [OLVColumn(DisplayIndex = 50, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Size"), Description("The file system element size on disk, expressed as a human readable text"), 
          Category("Disk usage"), PropertyOrder(50)]
-        public string Size { get { return string.Format(fsfpProvider, "{0:fs}", Convert.ToInt64(SizeBytes)); } }
+        public string Size { get { return string.Format(fsfpProvider, "{0:fs}", SizeBytes); } }
 
         [OLVColumn(DisplayIndex = 60, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Size in bytes"), Description("The file system element size on disk, expressed as number (in bytes)"),

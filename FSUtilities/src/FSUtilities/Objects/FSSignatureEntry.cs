@@ -26,7 +26,7 @@ namespace FSUtilities.Objects
 		public long Quantity {get ; set;}
 		
 		[OLVColumn(DisplayIndex = 30, MinimumWidth = 60, IsVisible=true, TextAlign=HorizontalAlignment.Left), ReadOnly(true), PropertyOrder(30), DisplayName("Size"), Description("The total size on disk, expressed as a human readable text"), Category("Disk usage")]
-		public string Size {get {return String.Format(FSBaseEntry.fsfpProvider, "{0:fs}", Convert.ToInt64(this.SizeBytes));}}
+		public string Size {get {return String.Format(FSBaseEntry.fsfpProvider, "{0:fs}", this.SizeBytes);}}
 		
 		[OLVColumn(DisplayIndex = 40, MinimumWidth = 60, IsVisible=true, TextAlign=HorizontalAlignment.Left), ReadOnly(true), PropertyOrder(40), DisplayName("Size in bytes"), Description("The total size on disk, expressed as number (in bytes)"), Category("Disk usage")]
 		public long SizeBytes {get; set;}
