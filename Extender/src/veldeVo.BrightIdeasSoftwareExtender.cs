@@ -156,8 +156,8 @@ namespace veldeVo
             ToolStripMenuItem tsm = null;
             if (strip.Items.Count == 0)
             {
-                tsm = strip.Items.Add(String.Format("{0}", T("Filtering"))) as ToolStripMenuItem;
-                ToolStripItem newTsiCleanAllFilter = new ToolStripMenuItem(String.Format("{0}", T("Clear All Filters")));
+                tsm = strip.Items.Add(T("Filtering")) as ToolStripMenuItem;
+                ToolStripItem newTsiCleanAllFilter = new ToolStripMenuItem(T("Clear All Filters"));
                 tsm.DropDownItems.Add(newTsiCleanAllFilter);
                 newTsiCleanAllFilter.Tag = col;
                 newTsiCleanAllFilter.Click += new EventHandler(tsiRemoveAllFilters_Click);
@@ -182,12 +182,12 @@ namespace veldeVo
             if (format == "STRING" || format == "NUMBER")
             {
                 for (int i = 1; i < tsm.DropDownItems.Count; i++) tsm.DropDownItems[i].Visible = false;
-                ToolStripItem removeColumnFilter = new ToolStripMenuItem(String.Format("{0}", T("Remove advanced filter on '")) + col.Text + "'");
+                ToolStripItem removeColumnFilter = new ToolStripMenuItem(T("Remove advanced filter on '") + col.Text + "'");
                 tsm.DropDownItems.Insert(0, removeColumnFilter);
                 removeColumnFilter.Tag = col;
                 removeColumnFilter.Click += new EventHandler(tsiRemoveColumnFilter_Click);
 
-                ToolStripItem tsiColumnFilter = new ToolStripMenuItem(String.Format("{0}", T("Advanced filter on '") + col.Text) + "'...");
+                ToolStripItem tsiColumnFilter = new ToolStripMenuItem(T("Advanced filter on '") + col.Text + "'...");
                 tsm.DropDownItems.Insert(0, tsiColumnFilter);
                 tsiColumnFilter.Tag = col;
                 tsiColumnFilter.Click += new EventHandler(tsiColumnFilter_Click);

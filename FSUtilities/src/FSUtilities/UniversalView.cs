@@ -394,7 +394,7 @@ namespace FSUtilities.Components
         {
             if (DataView.GetItemCount() == 0)
             {
-                MessageBox.Show(string.Format("Nothing to export here!\nPlease do this command when the list is not empty..."),
+                MessageBox.Show("Nothing to export here!\nPlease do this command when the list is not empty...",
                     "Warning...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -434,7 +434,7 @@ namespace FSUtilities.Components
             Process p = Process.Start(CSVExportFile);
             if (p != null && p.ProcessName.ToUpper() == "EXCEL")
             {
-                if (MessageBox.Show(string.Format("Apply default Excel formatting?"),
+                if (MessageBox.Show("Apply default Excel formatting?",
                     "Excel detected on CSV opening...", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly) == DialogResult.Yes)
                 {

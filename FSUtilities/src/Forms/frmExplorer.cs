@@ -148,9 +148,9 @@ namespace FSUtilities.Forms
                 }
                 else
                 {
-                    this.filterAllFilesInThisFolderToolStripMenuItem.Text = string.Format("Filter all files in this folder");
-                    this.filterAllFilesInThisFolderAndBelowToolStripMenuItem.Text = string.Format("Filter all files in this folder and below");
-                    this.expandAllFromHereToolStripMenuItem.Text = string.Format("Expand all folders below this");
+                    this.filterAllFilesInThisFolderToolStripMenuItem.Text = "Filter all files in this folder";
+                    this.filterAllFilesInThisFolderAndBelowToolStripMenuItem.Text = "Filter all files in this folder and below";
+                    this.expandAllFromHereToolStripMenuItem.Text = "Expand all folders below this";
                 }
             }
 
