@@ -146,7 +146,6 @@ namespace veldeVo
         public static void FilteringMenuIntegration(ToolStripDropDown strip, int columnIndex, VirtualObjectListView listOrTree)
         {
             FastDataListViewEx fdlvEx = listOrTree as FastDataListViewEx;
-            DataTreeListViewEx dtlvEx = listOrTree as DataTreeListViewEx;
             if (fdlvEx != null)
             {
                 fdlvEx.IsColumnMenuActive = true;

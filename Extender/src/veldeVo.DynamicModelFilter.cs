@@ -42,7 +42,7 @@ namespace veldeVo
             if (drvActualRow != null) if (drvActualRow.Row.RowState != DataRowState.Detached) return drvActualRow[this.PropertyName];
             //Work via Reflection when modelObject is not a DataTable
             PropertyInfo actualPiProp = modelObject.GetType().GetProperty(this.PropertyName);
-            if (actualPiProp != null) return modelObject.GetType().GetProperty(this.PropertyName).GetValue(modelObject, null);
+            if (actualPiProp != null) return actualPiProp.GetValue(modelObject, null);
             return null; //If there were no columns having the filter name it returns null: the column with the given name has not been found so it will not filter!
 
         }

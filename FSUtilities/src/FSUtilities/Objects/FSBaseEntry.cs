@@ -56,8 +56,7 @@ namespace FSUtilities.Objects
         public static string GetContextIndependentPath(string ThePath)
         {
             string res = ThePath;
-            var list = DriveInfo.GetDrives();
-            foreach (var drive in list)
+            foreach (var drive in DriveInfo.GetDrives())
             {
                 if(Path.GetPathRoot(ThePath)==drive.Name &&
                    drive.DriveType == DriveType.Network)
