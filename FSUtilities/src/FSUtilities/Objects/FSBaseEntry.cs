@@ -117,7 +117,7 @@ namespace FSUtilities.Objects
         [Browsable(false)]
         public FSFolderEntry ParentFolder { get; set; }
 
-        #region part_1_path_info
+        #region path_info
 
         [OLVColumn(DisplayIndex = 10, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Name"), Description("The name of the file system element"),
@@ -145,7 +145,7 @@ namespace FSUtilities.Objects
         public int TotalLength { get { return Path.Combine(ParentFolderFullPath, Name).Length; } }
 
         #endregion
-        #region part_2_disk_usage
+        #region disk_usage
 
         [OLVColumn(DisplayIndex = 50, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Size"), Description("The file system element size on disk, expressed as a human readable text"), 
@@ -158,7 +158,7 @@ namespace FSUtilities.Objects
         public virtual long SizeBytes { get; set; }
 
         #endregion
-        #region part_3_time
+        #region time
 
         [OLVColumn(DisplayIndex = 70, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Creation Time"), Description("The date and time of the creation of this file system element"),
@@ -176,7 +176,7 @@ namespace FSUtilities.Objects
         public DateTime LastWriteTime { get { return fileSystemInfo.LastWriteTime; } }
 
         #endregion
-        #region part_4_attributes
+        #region attributes
 
         [OLVColumn(DisplayIndex = 100, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Attributes"), Description("The attributes of this file system element"),
@@ -188,7 +188,7 @@ namespace FSUtilities.Objects
         }
         
         #endregion
-        #region part_5_utilities
+        #region utilities
 
         [OLVColumn(DisplayIndex = 110, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Level"), Description("The level of this file system element"),
@@ -201,7 +201,7 @@ namespace FSUtilities.Objects
         public string Message { get; set; }
 
         #endregion
-        #region part_6_path_info
+        #region path_info
 
         [OLVColumn(DisplayIndex = 230, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Full Path"), Description("The file system element full path on disk"),

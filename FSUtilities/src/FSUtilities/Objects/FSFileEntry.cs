@@ -19,7 +19,7 @@ namespace FSUtilities.Objects
 
         public override long SizeBytes { get { return fileInfo.Length; } }
 
-        #region part_6_utilities
+        #region utilities
 
         [OLVColumn(DisplayIndex = 130, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Signature"), Description("The signature of this file"),

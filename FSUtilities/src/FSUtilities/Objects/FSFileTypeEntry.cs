@@ -8,14 +8,14 @@ namespace FSUtilities.Objects
     {
         public FSFileTypeEntry() { }
 
-        #region part_0_path_info
+        #region path_info
 
         [OLVColumn(DisplayIndex = 10, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left), ReadOnly(true),
          PropertyOrder(10), DisplayName("Extension"), Description("The extension of the files"), Category("Type")]
         public string Extension { get; set; }
 
         #endregion
-        #region part_1_disk_usage
+        #region disk_usage
 
         [OLVColumn(DisplayIndex = 20, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left), ReadOnly(true),
          PropertyOrder(20), DisplayName("Quantity"), Description("The overall quantity of the files of this type"), Category("Disk usage")]

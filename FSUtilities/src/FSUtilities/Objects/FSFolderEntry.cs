@@ -22,7 +22,7 @@ namespace FSUtilities.Objects
 
         public List<FSFolderEntry> AllMySubFolders = new List<FSFolderEntry>();
 
-        #region part_2_disk_usage
+        #region disk_usage
 
         [OLVColumn(DisplayIndex = 130, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left), ReadOnly(true),
          PropertyOrder(60), DisplayName("Files"), Description("The quantity of files directly inside this folder"), Category("Disk usage")]
@@ -41,7 +41,7 @@ namespace FSUtilities.Objects
         public long OverallFoldersQTY { get; set; }
 
         #endregion
-        #region part_3_time
+        #region time
 
         [OLVColumn(DisplayIndex = 170, MinimumWidth = 60, IsVisible = true, TextAlign = HorizontalAlignment.Left),
          ReadOnly(true), DisplayName("Real Last Write Time"), Description("The date and time of the real last write, even if deeply inside (in case of folder)"),
@@ -58,12 +58,12 @@ namespace FSUtilities.Objects
         internal void CalculateChild(FSBaseEntry fSBaseEntry)
         {
 
-            #region part_2_disk_usage
+            #region disk_usage
 
             SizeBytes = SizeBytes + fSBaseEntry.SizeBytes;
 
             #endregion
-            #region part_3_time
+            #region time
 
             if (RealLastWriteTime < fSBaseEntry.GetLWT())
             {
@@ -72,7 +72,7 @@ namespace FSUtilities.Objects
             }
 
             #endregion
-            #region part_5_utilities
+            #region utilities
 
             if (fSBaseEntry is FSFileEntry)
             {
