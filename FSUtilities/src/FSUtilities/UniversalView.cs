@@ -368,7 +368,7 @@ namespace FSUtilities.Components
             foreach (var x in dtlvData.SelectedObjects)
             {
                 if (AbortExp) return;
-                dtlvData.Expand((FSFolderEntry)x);
+                dtlvData.Expand(x);
                 Application.DoEvents();
                 foreach (FSFolderEntry y in ((FSFolderEntry)x).AllMySubFolders)
                 {
